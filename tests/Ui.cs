@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -20,15 +21,21 @@ namespace Lavandula.Tests
 			return NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Ui).Assembly.Location, "-domain:None", "-nothread", "-noresult" }.Concat(args).ToArray());
 		}
 
+		static List<Form> Answered = new List<Form>();
 		public static string BrowserLog = Environment.GetEnvironmentVariable("BROWSER_LOG");
+
+		//答えた画面も破棄する（MonoではFormのファイナライザが落ちるため）
+		[TearDown]
+		public void Dispose()
+		{
+			foreach (Form f in Answered.Concat(Application.OpenForms.Cast<Form>()).ToArray())
+				f.Dispose();
+			Answered.Clear();
+		}
 
 		[SetUp]
 		public void Clean()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-				f.Dispose();
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			Settings.Default.Reset();
 			string vDir = CCorePack.applicationDataPath + "/velroro.example";
 			if (Directory.Exists(vDir))
@@ -64,6 +71,7 @@ namespace Lavandula.Tests
 				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == type && x.Visible);
 				if (f == null) return;
 				t.Stop();
+				Answered.Add(f);
 				act(f);
 			};
 			t.Start();
