@@ -40,6 +40,7 @@ namespace Lavandula.Tests
 			Assert.AreEqual("春告げ鳥の庭", item.Text);
 			Assert.AreEqual("N1111AA", item.SubItems[1].Text);
 			Assert.AreEqual("noimage", item.ImageKey);
+			Assert.IsTrue(F<ImageList>(m, "largeImageList").Images.ContainsKey("noimage"));
 		}
 
 		[Test]
@@ -80,6 +81,7 @@ namespace Lavandula.Tests
 			Assert.AreEqual("1", new IniFile(Folder + "N2222BB.cfg")["N2222BB", "R18"]);
 			Assert.IsTrue(File.Exists(Folder + "N2222BB.png"));
 			CollectionAssert.AreEquivalent(new[] { "N1111AA", "N2222BB" }, List(m).Items.Cast<ListViewItem>().Select(i => i.ImageKey).ToArray());
+			CollectionAssert.IsSubsetOf(new[] { "N1111AA", "N2222BB" }, F<ImageList>(m, "largeImageList").Images.Keys);
 		}
 
 		[Test]

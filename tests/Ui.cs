@@ -21,6 +21,8 @@ namespace Lavandula.Tests
 			return NUnit.ConsoleRunner.Runner.Main(new[] { typeof(Ui).Assembly.Location, "-domain:None", "-nothread", "-noresult" }.Concat(args).ToArray());
 		}
 
+		static Exception Failure;
+		static List<System.Windows.Forms.Timer> Timers = new List<System.Windows.Forms.Timer>();
 		static List<Form> Answered = new List<Form>();
 		public static string BrowserLog = Environment.GetEnvironmentVariable("BROWSER_LOG");
 
@@ -31,6 +33,12 @@ namespace Lavandula.Tests
 			foreach (Form f in Answered.Concat(Application.OpenForms.Cast<Form>()).ToArray())
 				f.Dispose();
 			Answered.Clear();
+			foreach (System.Windows.Forms.Timer t in Timers)
+				t.Dispose();
+			Timers.Clear();
+			Exception e = Failure;
+			Failure = null;
+			if (e != null) throw e;
 		}
 
 		[SetUp]
@@ -59,7 +67,7 @@ namespace Lavandula.Tests
 
 		public static void Call(object o, string name)
 		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, null });
 		}
 
 		// 次に開くモーダル画面（型名）へタイマーで答える
@@ -72,8 +80,10 @@ namespace Lavandula.Tests
 				if (f == null) return;
 				t.Stop();
 				Answered.Add(f);
-				act(f);
+				try { act(f); }
+				catch (Exception ex) { Failure = Failure ?? ex; f.Close(); }
 			};
+			Timers.Add(t);
 			t.Start();
 		}
 
