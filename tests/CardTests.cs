@@ -23,11 +23,6 @@ namespace Lavandula.Tests
 			m.Close();
 		}
 
-		static string Text(Form f, string name)
-		{
-			return F<Control>(f, name).Text;
-		}
-
 		// 小説データ取得・承諾・カード生成
 		static void Generate(Form f)
 		{

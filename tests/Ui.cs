@@ -58,6 +58,11 @@ namespace Lavandula.Tests
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 		}
 
+		public static string Text(object o, string name)
+		{
+			return F<Control>(o, name).Text;
+		}
+
 		public static void Click(object o, string name)
 		{
 			object c = F<object>(o, name);
