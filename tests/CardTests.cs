@@ -23,6 +23,16 @@ namespace Lavandula.Tests
 			m.Close();
 		}
 
+		// 背景色でない点の数
+		static int Drawn(Bitmap card, Rectangle area)
+		{
+			int drawn = 0;
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (card.GetPixel(x, y) != card.GetPixel(550, 5)) drawn++;
+			return drawn;
+		}
+
 		// 小説データ取得・承諾・カード生成
 		static void Generate(Form f)
 		{
@@ -105,11 +115,8 @@ namespace Lavandula.Tests
 				Bitmap card = (Bitmap)F<PictureBox>(f, "pictureBox").Image;
 				Assert.AreEqual(Color.FromArgb(255, 250, 235), card.GetPixel(550, 5));
 				Assert.AreEqual(Color.FromArgb(224, 224, 224), card.GetPixel(20, 45));
-				int drawn = 0;
-				for (int x = 190; x < 540; x++)
-					for (int y = 35; y < 120; y++)
-						if (card.GetPixel(x, y) != card.GetPixel(550, 5)) drawn++;
-				Assert.Greater(drawn, 50);
+				Assert.Greater(Drawn(card, new Rectangle(190, 35, 350, 85)), 50);
+				Assert.Greater(Drawn(card, new Rectangle(190, 270, 350, 20)), 50);
 				Assert.IsTrue(F<Button>(f, "btnRegist").Enabled);
 			});
 		}

@@ -56,6 +56,10 @@ namespace Lavandula.Tests
 			m.Size = new Size(600, 420);
 			Click(m, "fileExit");
 
+			//既定値のままの設定も次回起動時に読めること
+			Settings next = new Settings();
+			Assert.AreEqual("この小説は次のサイトで連載中", next.card_aboutString);
+			Assert.AreEqual(Color.Gray, next.card_aboutColor);
 			m = Start();
 			Assert.AreEqual(View.LargeIcon, List(m).View);
 			Assert.IsTrue(F<ToolStripMenuItem>(m, "viewIconLarge").Checked);

@@ -44,7 +44,11 @@ namespace Lavandula.Tests
 		[SetUp]
 		public void Clean()
 		{
-			Settings.Default.Reset();
+			//初回起動と同じ状態（設定ファイルもデータフォルダも無い）にする。HOMEはtests/runが作る一時フォルダ
+			string vLocal = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+			foreach (string vFile in Directory.GetFiles(Directory.CreateDirectory(vLocal).FullName, "user.config", SearchOption.AllDirectories))
+				File.Delete(vFile);
+			Settings.Default.Reload();
 			string vDir = CCorePack.applicationDataPath + "/velroro.example";
 			if (Directory.Exists(vDir))
 				Directory.Delete(vDir, true);

@@ -52,6 +52,8 @@ namespace Lavandula.help
 			// 
 			// frmAbout
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AcceptButton = this.btnOK;
 			this.CancelButton = this.btnOK;
 			this.ClientSize = new System.Drawing.Size(314, 148);
