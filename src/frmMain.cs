@@ -99,7 +99,7 @@ namespace Lavandula
             //noimage.png補充
             try
             {
-                Image noimage = Image.FromStream(File.OpenRead(Path.GetDirectoryName(Application.ExecutablePath) + "\\images\\noimage.png"));
+                Image noimage = Image.FromStream(new MemoryStream(File.ReadAllBytes(Path.GetDirectoryName(Application.ExecutablePath) + "\\images\\noimage.png")));
                 largeImageList.Images.Add("noimage", noimage);
                 smallImageList.Images.Add("noimage", noimage);
             }
@@ -149,7 +149,7 @@ namespace Lavandula
                         {
                             try
                             {
-                                Image image = Image.FromStream(File.OpenRead(imagePath));
+                                Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
                                 //
                                 largeImageList.Images.Add(ncode, image);
                                 smallImageList.Images.Add(ncode, image);

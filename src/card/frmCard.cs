@@ -699,7 +699,7 @@ namespace Lavandula.card
 
 				//画像描画準備
 				Bitmap bmp = new Bitmap(this.pictureBox.Width, this.pictureBox.Height);
-				Bitmap baseImage = new Bitmap(File.OpenRead(vFile));
+				Bitmap baseImage = new Bitmap(new MemoryStream(File.ReadAllBytes(vFile)));
 				Graphics g = Graphics.FromImage(bmp);
 				g.DrawImage(baseImage, 0, 0, baseImage.Width, baseImage.Height);
 				baseImage.Dispose();
