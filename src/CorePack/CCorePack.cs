@@ -16,13 +16,10 @@ namespace CorePack
 			get { return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData); }
 		}
 
-		//フォルダが無い場合は作成する
+		//フォルダが無い場合は作成する（既にある場合は何もしない）
 		public static void mkdir(string path)
 		{
-			if (!Directory.Exists(path))
-			{
-				Directory.CreateDirectory(path);
-			}
+			Directory.CreateDirectory(path);
 		}
 
 		//URLをブラウザで開く

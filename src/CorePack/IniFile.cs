@@ -31,11 +31,12 @@ namespace CorePack
 			}
 			set
 			{
+				string vEntry = key + "=" + value;
 				List<string> vLines = this.readLines();
 				int vIndex = this.findKey(vLines, section, key);
 				if (vIndex >= 0)
 				{
-					vLines[vIndex] = key + "=" + value;
+					vLines[vIndex] = vEntry;
 				}
 				else
 				{
@@ -44,7 +45,7 @@ namespace CorePack
 					if (vSection < 0)
 					{
 						vLines.Add("[" + section + "]");
-						vLines.Add(key + "=" + value);
+						vLines.Add(vEntry);
 					}
 					else
 					{
@@ -53,7 +54,7 @@ namespace CorePack
 						{
 							vEnd++;
 						}
-						vLines.Insert(vEnd, key + "=" + value);
+						vLines.Insert(vEnd, vEntry);
 					}
 				}
 				File.WriteAllLines(this.path, vLines.ToArray(), new UTF8Encoding(false));
