@@ -258,6 +258,7 @@ namespace Lavandula
         {
             help.frmAbout about = new help.frmAbout();
             about.ShowDialog();
+            about.Dispose();
         }
 
         private void helpSupport_Click(object sender, EventArgs e)
@@ -284,6 +285,7 @@ namespace Lavandula
         {
             option.frmConfig option1 = new option.frmConfig();
             option1.ShowDialog();
+            option1.Dispose();
         }
 
         void actionNovelRegist()
@@ -339,6 +341,7 @@ namespace Lavandula
                 refreshEx();
                 
             }
+            regist1.Dispose();
         }
 
         private void novelRegist_Click(object sender, EventArgs e)
@@ -425,6 +428,7 @@ namespace Lavandula
                     }
                     refreshEx();
                 }
+                regist1.Dispose();
             }
         }
 
@@ -474,6 +478,7 @@ namespace Lavandula
                 card.frmCard card1 = new card.frmCard(wNovel);
                 //
                 card1.ShowDialog();
+                card1.Dispose();
             }
         }
 

@@ -109,16 +109,48 @@ namespace Lavandula.Tests
 				F<ComboBox>(f, "cbBaseImage").SelectedIndex = 1;
 				F<CheckBox>(f, "cbTitle").Checked = true;
 				F<TextBox>(f, "txtTitle").Text = "Spring Garden";
-				F<TextBox>(f, "txtNovelImage").Text = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) + "/images/noimage.png";
+				//「...」の画面が返す形（データフォルダ + "\\"）の表紙
+				using (Bitmap cover = new Bitmap(80, 120))
+				using (FileStream stream = File.Create(Folder + "cover.png"))
+				{
+					Graphics.FromImage(cover).Clear(Color.Red);
+					cover.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+				}
+				F<TextBox>(f, "txtNovelImage").Text = Folder + "cover.png";
 				Click(f, "btnTwitterCard");
 
 				Bitmap card = (Bitmap)F<PictureBox>(f, "pictureBox").Image;
 				Assert.AreEqual(Color.FromArgb(255, 250, 235), card.GetPixel(550, 5));
-				Assert.AreEqual(Color.FromArgb(224, 224, 224), card.GetPixel(20, 45));
+				Assert.AreEqual(Color.FromArgb(255, 0, 0), card.GetPixel(20, 45));
 				Assert.Greater(Drawn(card, new Rectangle(190, 35, 350, 85)), 50);
 				Assert.Greater(Drawn(card, new Rectangle(190, 270, 350, 20)), 50);
 				Assert.IsTrue(F<Button>(f, "btnRegist").Enabled);
 			});
+		}
+
+		[Test]
+		public void J8f_DoubleClickSavesCardWhereTheDialogPoints()
+		{
+			Novel("N1111AA", "登録名", false);
+			string saved = null;
+			Size size = Size.Empty;
+			OpenCard("N1111AA", f =>
+			{
+				Generate(f);
+				size = F<PictureBox>(f, "pictureBox").Image.Size;
+				AnswerMessage(DialogResult.Yes);
+				Answer("DialogForm", d =>
+				{
+					FileDialog sfd = F<FileDialog>(d, "owner");
+					F<ComboBox>(sfd, "fileNameComboBox").Text = "mycard.png";
+					F<Button>(sfd, "openSaveButton").PerformClick();
+					saved = sfd.FileName;
+				});
+				Call(f, "pictureBox_DoubleClick");
+			});
+			Assert.AreEqual(Folder + "mycard.png", saved);
+			using (Image card = Image.FromStream(new MemoryStream(File.ReadAllBytes(saved))))
+				Assert.AreEqual(size, card.Size);
 		}
 
 		[Test]
@@ -173,9 +205,11 @@ namespace Lavandula.Tests
 		[Test]
 		public void J8ai_CardOptionsComeBackAfterReopen()
 		{
-			Novel("N1111AA", "登録名", false);
-			OpenCard("N1111AA", f =>
+			//サイトのURLと同じ小文字のncode（APIは大文字で答える）
+			Novel("n1111aa", "登録名", false);
+			OpenCard("n1111aa", f =>
 			{
+				Click(f, "btnNovelData");
 				F<CheckBox>(f, "cbTag").Checked = true;
 				F<TextBox>(f, "txtTag").Text = "タグ1" + Environment.NewLine + "タグ2";
 				F<ComboBox>(f, "cbBaseImage").SelectedIndex = 1;
@@ -183,7 +217,7 @@ namespace Lavandula.Tests
 				F<TextBox>(f, "txtTwitterAccount").Text = "lavandula_user";
 			});
 			Settings.Default.Reload();
-			OpenCard("N1111AA", f =>
+			OpenCard("n1111aa", f =>
 			{
 				Assert.IsTrue(F<CheckBox>(f, "cbTag").Checked);
 				Assert.IsFalse(F<CheckBox>(f, "cbTitle").Checked);

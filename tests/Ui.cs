@@ -23,16 +23,14 @@ namespace Lavandula.Tests
 
 		static Exception Failure;
 		static List<System.Windows.Forms.Timer> Timers = new List<System.Windows.Forms.Timer>();
-		static List<Form> Answered = new List<Form>();
 		public static string BrowserLog = Environment.GetEnvironmentVariable("BROWSER_LOG");
 
-		//答えた画面も破棄する（MonoではFormのファイナライザが落ちるため）
+		//破棄されない画面はMonoのファイナライザで落ちるので、ここで回収させる
 		[TearDown]
 		public void Dispose()
 		{
-			foreach (Form f in Answered.Concat(Application.OpenForms.Cast<Form>()).ToArray())
-				f.Dispose();
-			Answered.Clear();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			foreach (System.Windows.Forms.Timer t in Timers)
 				t.Dispose();
 			Timers.Clear();
@@ -59,7 +57,11 @@ namespace Lavandula.Tests
 
 		public static T F<T>(object o, string name)
 		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+			//Monoの画面部品は基底クラスの非公開フィールドにある
+			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+			Type t = o.GetType();
+			while (t.GetField(name, flags) == null) t = t.BaseType;
+			return (T)t.GetField(name, flags).GetValue(o);
 		}
 
 		public static string Text(object o, string name)
@@ -88,7 +90,6 @@ namespace Lavandula.Tests
 				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == type && x.Visible);
 				if (f == null) return;
 				t.Stop();
-				Answered.Add(f);
 				try { act(f); }
 				catch (Exception ex) { Failure = Failure ?? ex; f.Close(); }
 			};

@@ -30,7 +30,8 @@ namespace CKalanchoe
 				{
 					Dictionary<string, object> vItem = (Dictionary<string, object>)vItems[i];
 					CNovel vNovel = new CNovel();
-					vNovel.ncode = vItem["ncode"].ToString();
+					//問い合わせたncodeと大文字小文字だけが違う場合は問い合わせた形を使う
+					vNovel.ncode = string.Equals(vItem["ncode"].ToString(), ncode, StringComparison.OrdinalIgnoreCase) ? ncode : vItem["ncode"].ToString();
 					vNovel.title = vItem["title"].ToString();
 					vNovel.keyword = vItem["keyword"].ToString();
 					vNovel.story = vItem["story"].ToString();

@@ -708,7 +708,7 @@ namespace Lavandula.card
 				string vNovelFile = this.txtNovelImage.Text;
 				if (File.Exists(vNovelFile))
 				{
-					Bitmap novelImage = new Bitmap(vNovelFile);
+					Bitmap novelImage = new Bitmap(new MemoryStream(File.ReadAllBytes(vNovelFile)));
 
 					//リサイズ
 					int tWidth = 160;
@@ -811,7 +811,7 @@ namespace Lavandula.card
 				if (sfd.ShowDialog() == DialogResult.OK && pictureBox.Image != null)
 				{
 					//ファイルに保存
-					pictureBox.Image.Save(sfd.FileName, ImageFormat.Png);
+					using (FileStream vStream = File.Create(sfd.FileName)) pictureBox.Image.Save(vStream, ImageFormat.Png);
 				}
 			}
 		}
