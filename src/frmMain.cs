@@ -41,7 +41,7 @@ namespace Lavandula
                     viewIconLarge.Checked = false;
                     viewIconSmall.Checked = true;
                     //
-                    listView.View = View.Details;
+                    listView.View = View.SmallIcon;
                     break;
 
                 default:

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using CorePack;
 using Lavandula.Properties;
@@ -182,12 +184,27 @@ namespace Lavandula.Tests
 			Novel("N1111AA", "登録名", false);
 			string[] message = null;
 			string card = null;
+			string[] unreachable = null;
+			string unreachableCard = null;
 			Directory.Move(Cards, Cards + ".off");
+			IWebProxy proxy = WebRequest.DefaultWebProxy;
 			try
 			{
 				OpenCard("N1111AA", f =>
 				{
 					Generate(f);
+					F<TextBox>(f, "txtCard").Text = "https://api.velroro.example/card.php?auth=old";
+					//サーバーに繋がらない（閉じたポートのプロキシ）
+					TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+					closed.Start();
+					WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
+					closed.Stop();
+					unreachable = AnswerMessage(DialogResult.OK);
+					Click(f, "btnRegist");
+					unreachableCard = Text(f, "txtCard");
+					WebRequest.DefaultWebProxy = proxy;
+
+					//繋がるがサーバーが保存できない
 					F<TextBox>(f, "txtCard").Text = "https://api.velroro.example/card.php?auth=old";
 					message = AnswerMessage(DialogResult.OK);
 					Click(f, "btnRegist");
@@ -196,8 +213,11 @@ namespace Lavandula.Tests
 			}
 			finally
 			{
+				WebRequest.DefaultWebProxy = proxy;
 				Directory.Move(Cards + ".off", Cards);
 			}
+			Assert.AreEqual("カード登録に失敗しました。", unreachable[0]);
+			Assert.AreEqual("", unreachableCard);
 			Assert.AreEqual("カード登録に失敗しました。", message[0]);
 			Assert.AreEqual("", card);
 		}

@@ -69,6 +69,9 @@ namespace Lavandula.Tests
 			Click(m, "viewList");
 			Assert.AreEqual(View.Details, List(m).View);
 			Assert.IsTrue(F<ToolStripMenuItem>(m, "viewList").Checked);
+			Click(m, "viewIconSmall");
+			Assert.AreEqual(View.SmallIcon, List(m).View);
+			Assert.IsTrue(F<ToolStripMenuItem>(m, "viewIconSmall").Checked);
 		}
 
 		[Test]

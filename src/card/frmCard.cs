@@ -960,39 +960,41 @@ namespace Lavandula.card
 				postData = "\r\n--" + boundary + "--\r\n";
 				byte[] endDataBytes = enc.GetBytes(postData);
 
-				// 添付ファイルオープン
-				FileStream fs = new FileStream(vNFile, FileMode.Open, FileAccess.Read);
-
-				// POSTデータ長をバイト配列の長さに設定
-				webreq.ContentLength = postDataBytes.Length + endDataBytes.Length + fs.Length;
-
-				// 送信するフォームデータを書き込むためのStreamを取得
-				Stream reqStream = webreq.GetRequestStream();
-
-				// POSTするデータを入れて行く
-
-				// バウンダリで囲んだPOSTデータ（前半部分）を入れる。
-				reqStream.Write(postDataBytes, 0, postDataBytes.Length);
-
-				// ファイルデータを入れる
-				byte[] file = new byte[4096];
-				int size = 0;
-				while ((size = fs.Read(file, 0, file.Length)) != 0)
-				{
-					reqStream.Write(file, 0, size);
-				}
-				fs.Close();
-
-				// バウンダリで囲んだPOSTデータ（後半部分）を入れる。
-				reqStream.Write(endDataBytes, 0, endDataBytes.Length);
-
-				// POSTデータを閉じる
-				reqStream.Close();
-
 				//レスポンス結果
 				string vStr;
 				try
 				{
+					// 添付ファイルオープン
+					using (FileStream fs = new FileStream(vNFile, FileMode.Open, FileAccess.Read))
+					{
+						// POSTデータ長をバイト配列の長さに設定
+						webreq.ContentLength = postDataBytes.Length + endDataBytes.Length + fs.Length;
+
+						// 送信するフォームデータを書き込むためのStreamを取得
+						using (Stream reqStream = webreq.GetRequestStream())
+						{
+							// POSTするデータを入れて行く
+
+							// バウンダリで囲んだPOSTデータ（前半部分）を入れる。
+							reqStream.Write(postDataBytes, 0, postDataBytes.Length);
+
+							// ファイルデータを入れる
+							byte[] file = new byte[4096];
+							int size = 0;
+							while ((size = fs.Read(file, 0, file.Length)) != 0)
+							{
+								reqStream.Write(file, 0, size);
+							}
+							fs.Close();
+
+							// バウンダリで囲んだPOSTデータ（後半部分）を入れる。
+							reqStream.Write(endDataBytes, 0, endDataBytes.Length);
+
+							// POSTデータを閉じる
+							reqStream.Close();
+						}
+					}
+
 					// ＨＴＴＰリクエストの送信とＨＴＴＰレスポンスの取得
 					HttpWebResponse webreps = (HttpWebResponse)webreq.GetResponse();
 
