@@ -44,7 +44,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8b_ReadsKnownNovelAndTogglesLink()
+		public void ReadsKnownNovelAndTogglesLink()
 		{
 			Novel("N1111AA", "登録名", false);
 			OpenCard("N1111AA", f =>
@@ -74,7 +74,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8b_ReadsR18NovelFromNovel18Api()
+		public void ReadsR18NovelFromNovel18Api()
 		{
 			Novel("N2222BB", "登録名", true);
 			OpenCard("N2222BB", f =>
@@ -86,7 +86,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8b_UnknownNCodeLeavesFieldsDisabled()
+		public void UnknownNCodeLeavesFieldsDisabled()
 		{
 			Novel("N0000XX", "登録名", false);
 			OpenCard("N0000XX", f =>
@@ -100,7 +100,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8e_CardIsDrawnOnlyAfterAgree()
+		public void CardIsDrawnOnlyAfterAgree()
 		{
 			Novel("N1111AA", "登録名", false);
 			OpenCard("N1111AA", f =>
@@ -131,7 +131,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8f_DoubleClickSavesCardWhereTheDialogPoints()
+		public void DoubleClickSavesCardWhereTheDialogPoints()
 		{
 			Novel("N1111AA", "登録名", false);
 			string saved = null;
@@ -156,7 +156,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8gh_RegistUploadsCardAndTweetTextEndsWithCardUrl()
+		public void RegistUploadsCardAndTweetTextEndsWithCardUrl()
 		{
 			Novel("N1111AA", "登録名", false);
 			string[] message = null;
@@ -179,7 +179,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8h_RefusedRegistShowsFailureAndEmptyUrl()
+		public void RefusedRegistShowsFailureAndEmptyUrl()
 		{
 			Novel("N1111AA", "登録名", false);
 			string[] message = null;
@@ -223,7 +223,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J8ai_CardOptionsComeBackAfterReopen()
+		public void CardOptionsComeBackAfterReopen()
 		{
 			//サイトのURLと同じ小文字のncode（APIは大文字で答える）
 			Novel("n1111aa", "登録名", false);

@@ -9,7 +9,7 @@ namespace Lavandula.Tests
 	public class ConfigHelpTests : Ui
 	{
 		[Test]
-		public void J6_SiteOpensNovelPageOrR18Page()
+		public void SiteOpensNovelPageOrR18Page()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			Novel("N2222BB", "夜想の館", true);
@@ -23,7 +23,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J7_DoubleClickRunsTheSetAction()
+		public void DoubleClickRunsTheSetAction()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			frmMain m = Start();
@@ -42,7 +42,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J9_ConfigOKSavesAndCancelKeeps()
+		public void ConfigOKSavesAndCancelKeeps()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			frmMain m = Start();
@@ -75,7 +75,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J10_HelpItemsOpenPagesAndAboutShowsVersion()
+		public void HelpItemsOpenPagesAndAboutShowsVersion()
 		{
 			frmMain m = Start();
 			foreach (string item in new[] { "helpSupport", "helpVersion", "helpDeveloper", "helpContact" })

@@ -26,7 +26,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J1_FirstStartCreatesFolderAndListsNovelsWithCfg()
+		public void FirstStartCreatesFolderAndListsNovelsWithCfg()
 		{
 			frmMain m = Start();
 			Assert.AreEqual(CCorePack.applicationDataPath + "\\velroro.example\\Lavandula\\", Folder);
@@ -44,7 +44,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J2_ViewColumnsAndPlaceComeBackAfterClose()
+		public void ViewColumnsAndPlaceComeBackAfterClose()
 		{
 			frmMain m = Start();
 			Click(m, "viewIconLarge");
@@ -75,7 +75,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J3_RegistWritesCfgPngAndListOnce()
+		public void RegistWritesCfgPngAndListOnce()
 		{
 			frmMain m = Start();
 			Regist(m, "novelRegist", "N1111AA", "春告げ鳥の庭", false);
@@ -92,7 +92,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J3_EmptyNCodeIsRefusedAndDialogStaysOpen()
+		public void EmptyNCodeIsRefusedAndDialogStaysOpen()
 		{
 			frmMain m = Start();
 			string[] message = null;
@@ -111,7 +111,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J4_ChangedTitleShowsAfterOK()
+		public void ChangedTitleShowsAfterOK()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			frmMain m = Start();
@@ -130,7 +130,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J5_DeleteAsksAndYesRemoves()
+		public void DeleteAsksAndYesRemoves()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			frmMain m = Start();
@@ -148,7 +148,7 @@ namespace Lavandula.Tests
 		}
 
 		[Test]
-		public void J11_ExitSavesTheList()
+		public void ExitSavesTheList()
 		{
 			Novel("N1111AA", "春告げ鳥の庭", false);
 			Settings.Default.NovelList.Add("N9999ZZ");
