@@ -69,7 +69,7 @@ namespace Lavandula
             viewListView(sel);
         }
 
-        bool chechkConfig()
+        bool checkConfig()
         {
             bool bRet = true;
 
@@ -219,7 +219,7 @@ namespace Lavandula
         {
             frmInit();
             //
-            chechkConfig();
+            checkConfig();
             loadData();
         }
 
@@ -354,7 +354,7 @@ namespace Lavandula
             actionNovelRegist();
         }
 
-        void actionNoveldelete()
+        void actionNovelDelete()
         {
             if (listView.SelectedItems.Count > 0)
             {
@@ -375,12 +375,12 @@ namespace Lavandula
 
         private void novelDelete_Click(object sender, EventArgs e)
         {
-            actionNoveldelete();
+            actionNovelDelete();
         }
 
         private void stripDelete_Click(object sender, EventArgs e)
         {
-            actionNoveldelete();
+            actionNovelDelete();
         }
 
         void actionNovelView()
@@ -500,8 +500,6 @@ namespace Lavandula
         {
             if (listView.SelectedItems.Count > 0)
             {
-                CNovel wNovel = (CNovel)listView.SelectedItems[0].Tag;
-
                 //
                 switch (Properties.Settings.Default.frmMain_listView_doubleClick)
                 {
