@@ -8,7 +8,6 @@ using System.IO;
 using CorePack;
 using CKalanchoe;
 using System.Net;
-using Lavandula.card;
 using System.Web;
 
 namespace Lavandula.card
@@ -343,10 +342,7 @@ namespace Lavandula.card
 		private void btnNovelData_Click(object sender, EventArgs e)
 		{
 			CKalanchoePack vKalanchoe = new CKalanchoePack();
-			CNovel[] vNovel = new CNovel[0];
-
-			string ncode = this.pNovel.ncode;
-			vNovel = vKalanchoe.getNovelData(this.pNovel.bR18, ncode);
+			CNovel[] vNovel = vKalanchoe.getNovelData(this.pNovel.bR18, this.pNovel.ncode);
 
 			if (vNovel != null)
 			{			
@@ -368,7 +364,7 @@ namespace Lavandula.card
 							this.txtTag.Text = this.pNovel.keyword;
 						}
 
-						string vUrl="";
+						string vUrl;
 						if (this.pNovel.bR18)
 						{
 							vUrl = "https://novel18.syosetu.com/" + this.pNovel.ncode.ToLower() + "/";
@@ -419,7 +415,7 @@ namespace Lavandula.card
 		}
 
 		//***********************************************************************
-		//  百科RUL変更クリックイベント
+		//  小説URL変更クリックイベント
 		//***********************************************************************
 		private void btnNovelUrl_Click(object sender, EventArgs e)
 		{
@@ -647,7 +643,7 @@ namespace Lavandula.card
 		}
 
 		//***********************************************************************
-		//  classCard設定クリック
+		//  Twitter投稿文章コピー
 		//***********************************************************************
 		private void btnTwitter_Click(object sender, EventArgs e)
 		{
@@ -712,7 +708,7 @@ namespace Lavandula.card
 
 					//リサイズ
 					int tWidth = 160;
-					int tHeight = (int)(novelImage.Height * ((double)tWidth / (double)novelImage.Width));
+					int tHeight = (int)(novelImage.Height * ((double)tWidth / novelImage.Width));
 					Bitmap rstImage = new Bitmap(tWidth, tHeight);
 					Graphics rgr = Graphics.FromImage(rstImage);
 					rgr.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -817,7 +813,7 @@ namespace Lavandula.card
 		}
 
 		//***********************************************************************
-		//  クラスカード登録クリック
+		//  Twitterカード登録クリック
 		//***********************************************************************
 		private void btnRegist_Click(object sender, EventArgs e)
 		{
@@ -929,8 +925,7 @@ namespace Lavandula.card
 				webreq.ContentType = "multipart/form-data; boundary=" + boundary;
 
 				// バウンダリで囲んだPOSTデータを作る。
-				string postData = "";
-				postData = "--" + boundary + "\r\n"
+				string postData = "--" + boundary + "\r\n"
 									+ "Content-Disposition: form-data; name=\"account\"" + "\r\n\r\n"
 									+ vTwAccount + "\r\n"
 
